@@ -16,7 +16,7 @@ namespace AUI2_Package
             //获取项目路径
             String location = this.GetType().Assembly.Location;
             // The default path shown is the folder holding the running assembly.
-            sourcePathText.Text = location.Substring(0, location.LastIndexOf('\\'));
+            sourcePathText.Text = location.Substring(0, location.LastIndexOf(Path.DirectorySeparatorChar));
 
             resultListBox.Items.Clear();
         }
