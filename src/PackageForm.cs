@@ -35,7 +35,7 @@ namespace AUI2_Package
                     doReplace(file);
                 }
                 //是java文件则做处理
-                else if (file.Substring(file.LastIndexOf("\\") + 1).IndexOf(".java") != -1 && File.Exists(file))
+                else if (file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1).IndexOf(".java") != -1 && File.Exists(file))
                 {
                     try {
                         //打开文件，读入内容
@@ -145,7 +145,7 @@ namespace AUI2_Package
                 projectPath = sourcePath;
                 // Only the "WebApp" subfolder of the chosen project is scanned; the project path
                 // is kept so the result list shows paths relative to it.
-                doReplace(sourcePath+"\\WebApp");
+                doReplace(sourcePath+Path.DirectorySeparatorChar+"WebApp");
                 MessageBox.Show("添加完毕！", "成功提示");               
             
         }
