@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AUI2_Package;
@@ -6,22 +9,147 @@ using Xunit;
 
 namespace AUI2_Package.Tests
 {
-    public class PackageFormTests
+    public class PackageFormTests : IDisposable
     {
+        private const string Imports = "import org.springframework.context.annotation.Scope;\nimport org.springframework.stereotype.Service;\n";
+
+        private readonly string project = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        private readonly PackageForm form = new PackageForm();
+
+        public PackageFormTests()
+        {
+            form.Show();
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            if (Directory.Exists(project))
+            {
+                Directory.Delete(project, true);
+            }
+        }
+
         // 窗体的控件是私有的，用反射取得
-        private static T Control<T>(PackageForm form, string name)
+        private T Control<T>(string name)
         {
             return (T)typeof(PackageForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // 点击按钮；弹出的模态窗体由定时器记下标题，交给 answer 处理后以 OK 关闭
+        private List<string> Click(string button, Action<Form> answer = null)
+        {
+            List<string> titles = new List<string>();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
+                    {
+                        titles.Add(open.Text);
+                        answer?.Invoke(open);
+                        open.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                Control<Button>(button).PerformClick();
+            }
+            return titles;
+        }
+
+        private string Write(string relativePath, string text)
+        {
+            string path = Path.Combine(project, relativePath);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        private static string Component(string className, string imports)
+        {
+            return "package demo;\n\n" + imports + "@ComponentGroup\npublic class " + className + " {\n}\n";
+        }
+
+        private static string Annotated(string className, string serviceName, string imports)
+        {
+            return "package demo;\n\n" + imports + "@ComponentGroup\n@Scope(\"prototype\")\n@Service(\"" + serviceName + "\")\npublic class " + className + " {\n}\n";
         }
 
         [Fact]
         public void StartShowsFolderHoldingTheProgram()
         {
-            using (PackageForm form = new PackageForm())
+            string folder = Path.GetDirectoryName(typeof(PackageForm).Assembly.Location);
+            Assert.Equal(folder, Control<TextBox>("sourcePathText").Text);
+        }
+
+        [Fact]
+        public void AddAnnotationsChangesComponentGroupClassesOnce()
+        {
+            string top = Write(Path.Combine("WebApp", "UserAction.java"), Component("UserAction", "import java.util.List;\n\n"));
+            string nested = Write(Path.Combine("WebApp", "order", "OrderQuery.java"), Component("OrderQuery", "import java.util.Map;\n"));
+            string[] untouched =
             {
-                string folder = Path.GetDirectoryName(typeof(PackageForm).Assembly.Location);
-                Assert.Equal(folder, Control<TextBox>(form, "sourcePathText").Text);
+                Write(Path.Combine("WebApp", "Plain.java"), "package demo;\n\nimport java.util.List;\n\npublic class Plain {\n}\n"),
+                Write(Path.Combine("WebApp", "Done.java"), "package demo;\n\nimport java.util.List;\n\n@ComponentGroup\n@Scope(\"singleton\")\npublic class Done {\n}\n"),
+                // 目录名含 .java 的普通文件也不是 java 文件
+                Write(Path.Combine("WebApp", "notes.java", "readme.txt"), Component("Readme", "import java.util.List;\n")),
+            };
+            Dictionary<string, string> before = untouched.ToDictionary(path => path, File.ReadAllText);
+            Control<TextBox>("sourcePathText").Text = project;
+
+            Assert.Equal(new[] { "成功提示" }, Click("packageBtn"));
+
+            Assert.Equal(Annotated("UserAction", "userAction", Imports + "import java.util.List;\n\n"), File.ReadAllText(top));
+            Assert.Equal(Annotated("OrderQuery", "orderQuery", Imports + "import java.util.Map;\n"), File.ReadAllText(nested));
+            foreach (string path in untouched)
+            {
+                Assert.Equal(before[path], File.ReadAllText(path));
             }
+            string[] listed = Control<ListBox>("resultListBox").Items.Cast<string>().OrderBy(item => item).ToArray();
+            Assert.Equal(new[] { nested.Substring(project.Length), top.Substring(project.Length) }.OrderBy(item => item), listed);
+
+            string[] all = Directory.GetFiles(project, "*", SearchOption.AllDirectories);
+            Dictionary<string, string> once = all.ToDictionary(path => path, File.ReadAllText);
+            Click("packageBtn");
+            Assert.All(all, path => Assert.Equal(once[path], File.ReadAllText(path)));
+        }
+
+        [Fact]
+        public void AddAnnotationsReportsFailingFileAndGoesOn()
+        {
+            // "public class {" 没有类名，取服务名时出错
+            string broken = Write(Path.Combine("WebApp", "Broken.java"), "@ComponentGroup\npublic class {\n}\n");
+            string noImport = Write(Path.Combine("WebApp", "Zed.java"), Component("Zed", ""));
+            Control<TextBox>("sourcePathText").Text = project;
+
+            List<string> titles = Click("packageBtn");
+
+            Assert.Equal(new[] { "错误提示", "成功提示" }, titles);
+            Assert.Equal("@ComponentGroup\npublic class {\n}\n", File.ReadAllText(broken));
+            Assert.Equal(Annotated("Zed", "zed", ""), File.ReadAllText(noImport));
+        }
+
+        [Fact]
+        public void AddAnnotationsWithEmptyPathShowsError()
+        {
+            Control<TextBox>("sourcePathText").Text = "";
+
+            Assert.Equal(new[] { "错误提示" }, Click("packageBtn"));
+            Assert.Empty(Control<ListBox>("resultListBox").Items);
+        }
+
+        [Fact]
+        public void BrowsePutsSelectedFolderInPathBox()
+        {
+            string picked = Path.GetTempPath();
+            Control<TextBox>("sourcePathText").Text = project;
+
+            // Mono 的文件夹对话框是一个窗体，其 owner 字段就是 FolderBrowserDialog；这里代替用户选定文件夹
+            List<string> titles = Click("sourcePathBtn", dialog =>
+                ((FolderBrowserDialog)dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).SelectedPath = picked);
+
+            Assert.Single(titles);
+            Assert.Equal(picked, Control<TextBox>("sourcePathText").Text);
         }
     }
 }
