@@ -145,8 +145,16 @@ namespace AUI2_Package
                 projectPath = sourcePath;
                 // Only the "WebApp" subfolder of the chosen project is scanned; the project path
                 // is kept so the result list shows paths relative to it.
-                doReplace(sourcePath+Path.DirectorySeparatorChar+"WebApp");
-                MessageBox.Show("添加完毕！", "成功提示");               
+                try
+                {
+                    doReplace(sourcePath+Path.DirectorySeparatorChar+"WebApp");
+                    MessageBox.Show("添加完毕！", "成功提示");               
+                }
+                catch (Exception ex)
+                {
+                    //路径下没有 WebApp 等无法列出目录时提示错误
+                    MessageBox.Show(ex.Message, "错误提示");
+                }
             
         }
         else

@@ -130,12 +130,17 @@ namespace AUI2_Package.Tests
         }
 
         [Fact]
-        public void AddAnnotationsWithEmptyPathShowsError()
+        public void AddAnnotationsWithBadPathShowsError()
         {
             Control<TextBox>("sourcePathText").Text = "";
 
             Assert.Equal(new[] { "错误提示" }, Click("packageBtn"));
             Assert.Empty(Control<ListBox>("resultListBox").Items);
+
+            // 没有 WebApp 子目录的项目
+            Directory.CreateDirectory(project);
+            Control<TextBox>("sourcePathText").Text = project;
+            Assert.Equal(new[] { "错误提示" }, Click("packageBtn"));
         }
 
         [Fact]
