@@ -66,8 +66,8 @@ namespace AUI2_Package
                                         //获取原class的信息
                                         String srcClass = fileString.Substring(position1, position2 - position1);
 
-                                        //获取需要插入的class信息
-                                        String tarClass = fileString.Substring(position1, position2 - position1).Replace("public class", "").Trim();
+                                        //获取需要插入的class信息：class 后的类名，不含修饰符、extends、implements
+                                        String tarClass = srcClass.Substring(srcClass.IndexOf("class") + 5).Trim().Split(' ', '\t', '\r', '\n', '<')[0];
 
                                         //获取serviceName
                                         tarClass = tarClass.Substring(0, 1).ToLower() + tarClass.Substring(1);

@@ -65,14 +65,14 @@ namespace AUI2_Package.Tests
             return path;
         }
 
-        private static string Component(string className, string imports)
+        private static string Component(string header, string imports)
         {
-            return "package demo;\n\n" + imports + "@ComponentGroup\npublic class " + className + " {\n}\n";
+            return "package demo;\n\n" + imports + "@ComponentGroup\npublic " + header + " {\n}\n";
         }
 
-        private static string Annotated(string className, string serviceName, string imports)
+        private static string Annotated(string header, string serviceName, string imports)
         {
-            return "package demo;\n\n" + imports + "@ComponentGroup\n@Scope(\"prototype\")\n@Service(\"" + serviceName + "\")\npublic class " + className + " {\n}\n";
+            return "package demo;\n\n" + imports + "@ComponentGroup\n@Scope(\"prototype\")\n@Service(\"" + serviceName + "\")\npublic " + header + " {\n}\n";
         }
 
         [Fact]
@@ -85,22 +85,23 @@ namespace AUI2_Package.Tests
         [Fact]
         public void AddAnnotationsChangesComponentGroupClassesOnce()
         {
-            string top = Write(Path.Combine("WebApp", "UserAction.java"), Component("UserAction", "import java.util.List;\n\n"));
-            string nested = Write(Path.Combine("WebApp", "order", "OrderQuery.java"), Component("OrderQuery", "import java.util.Map;\n"));
+            string top = Write(Path.Combine("WebApp", "UserAction.java"), Component("class UserAction", "import java.util.List;\n\n"));
+            // 服务名只取类名，不含修饰符和 extends、implements
+            string nested = Write(Path.Combine("WebApp", "order", "OrderQuery.java"), Component("abstract class OrderQuery extends Base implements Runnable", "import java.util.Map;\n"));
             string[] untouched =
             {
                 Write(Path.Combine("WebApp", "Plain.java"), "package demo;\n\nimport java.util.List;\n\npublic class Plain {\n}\n"),
                 Write(Path.Combine("WebApp", "Done.java"), "package demo;\n\nimport java.util.List;\n\n@ComponentGroup\n@Scope(\"singleton\")\npublic class Done {\n}\n"),
                 // 目录名含 .java 的普通文件也不是 java 文件
-                Write(Path.Combine("WebApp", "notes.java", "readme.txt"), Component("Readme", "import java.util.List;\n")),
+                Write(Path.Combine("WebApp", "notes.java", "readme.txt"), Component("class Readme", "import java.util.List;\n")),
             };
             Dictionary<string, string> before = untouched.ToDictionary(path => path, File.ReadAllText);
             Control<TextBox>("sourcePathText").Text = project;
 
             Assert.Equal(new[] { "成功提示" }, Click("packageBtn"));
 
-            Assert.Equal(Annotated("UserAction", "userAction", Imports + "import java.util.List;\n\n"), File.ReadAllText(top));
-            Assert.Equal(Annotated("OrderQuery", "orderQuery", Imports + "import java.util.Map;\n"), File.ReadAllText(nested));
+            Assert.Equal(Annotated("class UserAction", "userAction", Imports + "import java.util.List;\n\n"), File.ReadAllText(top));
+            Assert.Equal(Annotated("abstract class OrderQuery extends Base implements Runnable", "orderQuery", Imports + "import java.util.Map;\n"), File.ReadAllText(nested));
             foreach (string path in untouched)
             {
                 Assert.Equal(before[path], File.ReadAllText(path));
@@ -119,14 +120,14 @@ namespace AUI2_Package.Tests
         {
             // "public class {" 没有类名，取服务名时出错
             string broken = Write(Path.Combine("WebApp", "Broken.java"), "@ComponentGroup\npublic class {\n}\n");
-            string noImport = Write(Path.Combine("WebApp", "Zed.java"), Component("Zed", ""));
+            string noImport = Write(Path.Combine("WebApp", "Zed.java"), Component("class Zed", ""));
             Control<TextBox>("sourcePathText").Text = project;
 
             List<string> titles = Click("packageBtn");
 
             Assert.Equal(new[] { "错误提示", "成功提示" }, titles);
             Assert.Equal("@ComponentGroup\npublic class {\n}\n", File.ReadAllText(broken));
-            Assert.Equal(Annotated("Zed", "zed", ""), File.ReadAllText(noImport));
+            Assert.Equal(Annotated("class Zed", "zed", ""), File.ReadAllText(noImport));
         }
 
         [Fact]
