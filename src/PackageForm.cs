@@ -40,12 +40,12 @@ namespace AUI2_Package
                     try {
                         //打开文件，读入内容
                         FileStream fs = File.OpenRead(file);
-                        // The whole file is read in one call and decoded as UTF-8, so the write
-                        // below keeps that encoding.
+                        // The whole file is read in one call and decoded as ISO-8859-1, one char per
+                        // byte, so the write below keeps every byte of a UTF-8 or GBK file.
                         int fileLength = (int)fs.Length;
                         byte[] fileBytes = new byte[fileLength];
                         fs.Read(fileBytes, 0, fileLength);
-                        string fileString = Encoding.UTF8.GetString(fileBytes);
+                        string fileString = Encoding.GetEncoding("ISO-8859-1").GetString(fileBytes);
                         if (!fileString.Equals("") && fs != null)
                         {
 
@@ -88,7 +88,7 @@ namespace AUI2_Package
                                                 + fileString.Substring(importPosition);
                                         }
                                         //写入文件
-                                        fileBytes = Encoding.UTF8.GetBytes(fileString);
+                                        fileBytes = Encoding.GetEncoding("ISO-8859-1").GetBytes(fileString);
                                         fs.Close();
                                         // OpenWrite does not truncate, so if the new text were
                                         // shorter, old bytes would remain past its end; here the

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using AUI2_Package;
 using Xunit;
@@ -11,6 +12,8 @@ namespace AUI2_Package.Tests
 {
     public class PackageFormTests : IDisposable
     {
+        // 逐字节写测试文件，GBK 文件也能按字节比较
+        private static readonly Encoding Bytes = Encoding.GetEncoding("ISO-8859-1");
         private const string Imports = "import org.springframework.context.annotation.Scope;\nimport org.springframework.stereotype.Service;\n";
 
         private readonly string project = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
@@ -61,7 +64,7 @@ namespace AUI2_Package.Tests
         {
             string path = Path.Combine(project, relativePath);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, text);
+            File.WriteAllText(path, text, Bytes);
             return path;
         }
 
@@ -85,7 +88,8 @@ namespace AUI2_Package.Tests
         [Fact]
         public void AddAnnotationsChangesComponentGroupClassesOnce()
         {
-            string top = Write(Path.Combine("WebApp", "UserAction.java"), Component("class UserAction", "import java.util.List;\n\n"));
+            // GBK 编码的注释“支付”要原样保留
+            string top = Write(Path.Combine("WebApp", "UserAction.java"), Component("class UserAction", "import java.util.List;\n\n// \u00D6\u00A7\u00B8\u00B6\n"));
             // 服务名只取类名，不含修饰符和 extends、implements
             string nested = Write(Path.Combine("WebApp", "order", "OrderQuery.java"), Component("abstract class OrderQuery extends Base implements Runnable", "import java.util.Map;\n"));
             string[] untouched =
@@ -100,7 +104,7 @@ namespace AUI2_Package.Tests
 
             Assert.Equal(new[] { "成功提示" }, Click("packageBtn"));
 
-            Assert.Equal(Annotated("class UserAction", "userAction", Imports + "import java.util.List;\n\n"), File.ReadAllText(top));
+            Assert.Equal(Annotated("class UserAction", "userAction", Imports + "import java.util.List;\n\n// \u00D6\u00A7\u00B8\u00B6\n"), File.ReadAllText(top, Bytes));
             Assert.Equal(Annotated("abstract class OrderQuery extends Base implements Runnable", "orderQuery", Imports + "import java.util.Map;\n"), File.ReadAllText(nested));
             foreach (string path in untouched)
             {
