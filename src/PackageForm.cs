@@ -124,13 +124,11 @@ namespace AUI2_Package
     /// </summary>
     private void pathBtn_Click(object sender, EventArgs e)
     {
-        Button btn = (Button)sender;
-        TextBox pathText = sourcePathText;
         FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-        folderBrowserDialog.SelectedPath = pathText.Text;
+        folderBrowserDialog.SelectedPath = sourcePathText.Text;
         if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
         {
-            pathText.Text = folderBrowserDialog.SelectedPath;
+            sourcePathText.Text = folderBrowserDialog.SelectedPath;
         }
     }
 
