@@ -56,15 +56,15 @@ namespace AUI2_Package
                             if (position !=-1)
                             {
                                 //获取 public class
-                                int position1 = fileString.IndexOf("public", position);
-                                if (position1 != -1)
+                                int classPosition = fileString.IndexOf("public", position);
+                                if (classPosition != -1)
                                 {
-                                    int position2 = fileString.IndexOf("{", position1);
+                                    int bracePosition = fileString.IndexOf("{", classPosition);
                                     //去掉修改过的
-                                    if (position2 != -1 && fileString.Substring(position,position2-position).IndexOf("@Scope") == -1)
+                                    if (bracePosition != -1 && fileString.Substring(position,bracePosition-position).IndexOf("@Scope") == -1)
                                     {
                                         //获取原class的信息
-                                        String srcClass = fileString.Substring(position1, position2 - position1);
+                                        String srcClass = fileString.Substring(classPosition, bracePosition - classPosition);
 
                                         //获取需要插入的class信息：class 后的类名，不含修饰符、extends、implements
                                         String tarClass = srcClass.Substring(srcClass.IndexOf("class") + 5).Trim().Split(' ', '\t', '\r', '\n', '<')[0];
