@@ -93,7 +93,7 @@ namespace AUI2_Package
                                         // OpenWrite does not truncate, so if the new text were
                                         // shorter, old bytes would remain past its end; here the
                                         // text only grows.
-                                        fs = System.IO.File.OpenWrite(file);
+                                        fs = File.OpenWrite(file);
                                         fs.Write(fileBytes, 0, fileBytes.Length);
                                         fs.Flush();
                                         //存储被修改过的文件
